@@ -14,6 +14,9 @@ public class DAL
         + " left join TenderSubCategory s on s.SubCategoryId = t.SubCategoryId left join City ci on ci.CityId = t.CityId"
         + " left join State st on st.StateId = ci.StateId";
 
+    // The profiles of one kind of user, Company or Buyer.
+    const string profiles = "select Pid, Name, Email, IsBlock from UserProfile where UserType = @p0";
+
     SqliteCommand command(string sql, object[] values)
     {
         SqliteCommand cmd = new SqliteCommand(sql, con);
@@ -139,12 +142,12 @@ public class DAL
 
     public DataTable selectCompany()
     {
-        return select("select Pid, Name, Email, IsBlock from UserProfile where UserType = @p0", "Company");
+        return select(profiles, "Company");
     }
 
     public DataTable selectBuyer()
     {
-        return select("select Pid, Name, Email, IsBlock from UserProfile where UserType = @p0", "Buyer");
+        return select(profiles, "Buyer");
     }
 
     public int BlockUser(BAL b)
