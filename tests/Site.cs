@@ -32,25 +32,23 @@ public class Site : IDisposable
         start.Environment["FCGI_PORT"] = "19080";
         server = Process.Start(start);
         using var http = new HttpClient();
-        for (int i = 0; ; i++)
+        for (int i = 0; i < 180; i++)
         {
             try { if (http.GetAsync(Url + "Home.aspx").Result.IsSuccessStatusCode) break; }
-            catch (AggregateException) when (i < 180) { }
+            catch (AggregateException) { }
             Thread.Sleep(1000);
         }
         Sql("insert into Admin values ('admin@example.com', 'secret')");
     }
 
-    public string Sql(string sql)
+    public void Sql(string sql)
     {
-        var sqlite = new ProcessStartInfo("sqlite3") { RedirectStandardOutput = true };
+        var sqlite = new ProcessStartInfo("sqlite3");
         sqlite.ArgumentList.Add(Path.Combine(Dir, "App_Data", "tender.db"));
         sqlite.ArgumentList.Add(sql);
         using var p = Process.Start(sqlite);
-        string output = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
         Assert.Equal(0, p.ExitCode);
-        return output;
     }
 
     public Browser Login(string email = "admin@example.com", string password = "secret")
