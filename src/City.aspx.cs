@@ -12,16 +12,16 @@ public partial class Admin_City : System.Web.UI.Page
     DAL d = new DAL();
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["UserAuthentication"] == null)
+        {
+            Session.Abandon();
+            Response.Redirect("~/Home.aspx");
+            Response.Cache.SetExpires(DateTime.Now.AddMinutes(-1));
+            Response.Cache.SetCacheability(HttpCacheability.NoCache);
+            Response.Cache.SetNoStore();
+        }
         if (!IsPostBack)
         {
-            if (Session["UserAuthentication"] == null)
-            {
-                Session.Abandon();
-                Response.Redirect("~/Home.aspx");
-                Response.Cache.SetExpires(DateTime.Now.AddMinutes(-1));
-                Response.Cache.SetCacheability(HttpCacheability.NoCache);
-                Response.Cache.SetNoStore();
-            }
             selectst();
             fillgrid();
         }

@@ -13,16 +13,16 @@ public partial class Admin_TendersByCategory : System.Web.UI.Page
    
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["UserAuthentication"] == null)
+        {
+            Session.Abandon();
+            Response.Redirect("~/Home.aspx");
+            Response.Cache.SetExpires(DateTime.Now.AddMinutes(-1));
+            Response.Cache.SetCacheability(HttpCacheability.NoCache);
+            Response.Cache.SetNoStore();
+        }
         if (!IsPostBack)
         {
-            if (Session["UserAuthentication"] == null)
-            {
-                Session.Abandon();
-                Response.Redirect("~/Home.aspx");
-                Response.Cache.SetExpires(DateTime.Now.AddMinutes(-1));
-                Response.Cache.SetCacheability(HttpCacheability.NoCache);
-                Response.Cache.SetNoStore();
-            }
             fillCategory();
         }
     }

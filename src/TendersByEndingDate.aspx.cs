@@ -11,16 +11,13 @@ public partial class Admin_TendersByEndingDate : System.Web.UI.Page
     BAL b = new BAL();
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (!IsPostBack)
+        if (Session["UserAuthentication"] == null)
         {
-            if (Session["UserAuthentication"] == null)
-            {
-                Session.Abandon();
-                Response.Redirect("~/Home.aspx");
-                Response.Cache.SetExpires(DateTime.Now.AddMinutes(-1));
-                Response.Cache.SetCacheability(HttpCacheability.NoCache);
-                Response.Cache.SetNoStore();
-            }
+            Session.Abandon();
+            Response.Redirect("~/Home.aspx");
+            Response.Cache.SetExpires(DateTime.Now.AddMinutes(-1));
+            Response.Cache.SetCacheability(HttpCacheability.NoCache);
+            Response.Cache.SetNoStore();
         }
     }
     

@@ -19,10 +19,17 @@ public class BaseTests
     [Fact]
     public void Every_page_sends_a_visitor_without_a_session_to_Home()
     {
+        Browser admin = site.Login();
         foreach (string page in Directory.GetFiles(site.Src, "*.aspx"))
         {
             var b = new Browser();
             b.Get(Path.GetFileName(page));
+            Assert.Equal("/Home.aspx", b.Location.AbsolutePath);
+
+            // So does a postback of the page from a browser whose session has ended (Udate is the date-wise page's).
+            admin.Get(Path.GetFileName(page) + "?Udate=2026-01-01");
+            b = new Browser { Html = admin.Html, Location = admin.Location };
+            b.Post();
             Assert.Equal("/Home.aspx", b.Location.AbsolutePath);
         }
     }
