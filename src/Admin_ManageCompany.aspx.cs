@@ -60,7 +60,7 @@ public partial class Admin_ManageCompany : System.Web.UI.Page
     protected void CompanyDetail_ItemUpdating(object sender, DetailsViewUpdateEventArgs e)
     {
         CheckBox chkBlock = (CheckBox)CompanyDetail.FindControl("chkIsBlock");
-        int pid = Convert.ToInt16(CompanyDetail.DataKey[0].ToString());
+        int pid = Convert.ToInt32(CompanyDetail.DataKey[0].ToString());
         b.Pid = pid;
         if (chkBlock.Checked)
             b.IsBlock = 1;
@@ -80,7 +80,7 @@ public partial class Admin_ManageCompany : System.Web.UI.Page
     }
     protected void CompanyDetail_ItemDeleting(object sender, DetailsViewDeleteEventArgs e)
     {
-        int pid = Convert.ToInt16(CompanyDetail.DataKey[0].ToString());
+        int pid = Convert.ToInt32(CompanyDetail.DataKey[0].ToString());
         b.Pid = pid;
         int i = d.deleteuserprofile(b);
         if (i > 0)

@@ -57,7 +57,7 @@ public partial class Admin_State : System.Web.UI.Page
 
     protected void grvState_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
-        int val = Convert.ToInt16(grvState.DataKeys[e.RowIndex].Value);
+        int val = Convert.ToInt32(grvState.DataKeys[e.RowIndex].Value);
         b.sid = val;
         int i = d.deletestate(b);
         if (i > 0)
@@ -81,7 +81,7 @@ public partial class Admin_State : System.Web.UI.Page
 
     protected void grvState_RowUpdating(object sender, GridViewUpdateEventArgs e)
     {
-        int val = Convert.ToInt16(grvState.DataKeys[e.RowIndex].Value);
+        int val = Convert.ToInt32(grvState.DataKeys[e.RowIndex].Value);
         TextBox tb1 = (TextBox)grvState.Rows[e.RowIndex].FindControl("TextBox1");
         b.sname = tb1.Text;
         b.sid = val;

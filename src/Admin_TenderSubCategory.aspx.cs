@@ -46,7 +46,7 @@ public partial class Admin_TenderSubCategory : System.Web.UI.Page
     protected void btnSubCategory_Click(object sender, EventArgs e)
     {
             b.scat = txtSubCategory.Text;
-            b.catid = Convert.ToInt16(ddlCategory.SelectedValue);
+            b.catid = Convert.ToInt32(ddlCategory.SelectedValue);
             int i = d.fillsubcategory(b);
             if (i > 0)
             {
@@ -61,11 +61,11 @@ public partial class Admin_TenderSubCategory : System.Web.UI.Page
 
     protected void grvSubCategory_RowUpdating(object sender, GridViewUpdateEventArgs e)
     {
-        int val = Convert.ToInt16(grvSubCategory.DataKeys[e.RowIndex].Value);
+        int val = Convert.ToInt32(grvSubCategory.DataKeys[e.RowIndex].Value);
             TextBox tb1 = (TextBox)grvSubCategory.Rows[e.RowIndex].FindControl("TextBox1");
             DropDownList ddl = (DropDownList)grvSubCategory.Rows[e.RowIndex].FindControl("DropDownList1");
             b.scat = tb1.Text;
-            b.catid = Convert.ToInt16(ddl.SelectedValue);
+            b.catid = Convert.ToInt32(ddl.SelectedValue);
             b.scatid = val;
             int i = d.updatesubcat(b);
 
@@ -111,7 +111,7 @@ public partial class Admin_TenderSubCategory : System.Web.UI.Page
     protected void grvSubCategory_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
 
-        int val = Convert.ToInt16(grvSubCategory.DataKeys[e.RowIndex].Value);
+        int val = Convert.ToInt32(grvSubCategory.DataKeys[e.RowIndex].Value);
             b.scatid = val;
             int i = d.deletesubcat(b);
             if (i > 0)

@@ -53,7 +53,7 @@ public partial class Admin_Tenders : System.Web.UI.Page
             objDs.PageSize = 1;
             objDs.CurrentPageIndex = index;
             ViewState["LP"] = objDs.PageCount - 1;
-            lblmsg.Text = "Page:" + (Convert.ToInt16(objDs.CurrentPageIndex) + 1).ToString();
+            lblmsg.Text = "Page:" + (Convert.ToInt32(objDs.CurrentPageIndex) + 1).ToString();
             TenderDetails.DataSource = objDs;
             TenderDetails.DataBind();
              
@@ -77,7 +77,7 @@ public partial class Admin_Tenders : System.Web.UI.Page
     }
     protected void lbtnNext_Click(object sender, EventArgs e)
     {
-        if (index == Convert.ToInt16(ViewState["LP"]))
+        if (index == Convert.ToInt32(ViewState["LP"]))
         {
             lblmsg.Text = "This is Last record";
             return;
@@ -87,7 +87,7 @@ public partial class Admin_Tenders : System.Web.UI.Page
     }
     protected void lbtnLast_Click(object sender, EventArgs e)
     {
-        index = Convert.ToInt16(ViewState["LP"]);
+        index = Convert.ToInt32(ViewState["LP"]);
         FillProcess();
     }
 }

@@ -43,7 +43,7 @@ public partial class Admin_City : System.Web.UI.Page
     protected void btnCity_Click(object sender, EventArgs e)
     {
         b.cname = txtCity.Text;
-        b.sid = Convert.ToInt16(ddlState.SelectedValue);
+        b.sid = Convert.ToInt32(ddlState.SelectedValue);
         int i = d.fillcity(b);
         if (i > 0)
         {
@@ -80,7 +80,7 @@ public partial class Admin_City : System.Web.UI.Page
     }
     protected void grvCity_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
-        int id = Convert.ToInt16(grvCity.DataKeys[e.RowIndex].Value);
+        int id = Convert.ToInt32(grvCity.DataKeys[e.RowIndex].Value);
         b.cid = id;
         int i = d.deleteCity(b);
         if (i > 0)
@@ -96,11 +96,11 @@ public partial class Admin_City : System.Web.UI.Page
     }
     protected void grvCity_RowUpdating(object sender, GridViewUpdateEventArgs e)
     {
-        int id = Convert.ToInt16(grvCity.DataKeys[e.RowIndex].Value);
+        int id = Convert.ToInt32(grvCity.DataKeys[e.RowIndex].Value);
         TextBox txt = (TextBox)grvCity.Rows[e.RowIndex].FindControl("TextBox1");
         DropDownList ddl = (DropDownList)grvCity.Rows[e.RowIndex].FindControl("DropDownList1");
         b.cname = txt.Text;
-        b.sid = Convert.ToInt16(ddl.SelectedValue);
+        b.sid = Convert.ToInt32(ddl.SelectedValue);
         b.cid = id;
         int i = d.updateCity(b);
         if (i > 0)

@@ -35,7 +35,7 @@ public partial class Admin_ManageBuyer : System.Web.UI.Page
 
     protected void BuyerDetail_ItemDeleting(object sender, DetailsViewDeleteEventArgs e)
     {
-        int id = Convert.ToInt16(BuyerDetail.DataKey[0].ToString());
+        int id = Convert.ToInt32(BuyerDetail.DataKey[0].ToString());
         b.Pid = id;
         int i = d.deleteuserprofile(b);
         if (i > 0)
@@ -56,7 +56,7 @@ public partial class Admin_ManageBuyer : System.Web.UI.Page
     protected void BuyerDetail_ItemUpdating(object sender, DetailsViewUpdateEventArgs e)
     {
         CheckBox chkblock = (CheckBox)BuyerDetail.FindControl("chkIsBlock");
-        int _id = Convert.ToInt16(BuyerDetail.DataKey[0].ToString());
+        int _id = Convert.ToInt32(BuyerDetail.DataKey[0].ToString());
         b.Pid = _id;
         if (chkblock.Checked)
         {

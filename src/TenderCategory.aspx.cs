@@ -57,7 +57,7 @@ public partial class Admin_TenderCategory : System.Web.UI.Page
     }
     protected void grvCategory_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
-        int id = Convert.ToInt16(grvCategory.DataKeys[e.RowIndex].Value);
+        int id = Convert.ToInt32(grvCategory.DataKeys[e.RowIndex].Value);
         b.catid = id;
         int i = d.deletecategory(b);
         if (i > 0)
@@ -78,7 +78,7 @@ public partial class Admin_TenderCategory : System.Web.UI.Page
     }
     protected void grvCategory_RowUpdating(object sender, GridViewUpdateEventArgs e)
     {
-        int id = Convert.ToInt16(grvCategory.DataKeys[e.RowIndex].Value);
+        int id = Convert.ToInt32(grvCategory.DataKeys[e.RowIndex].Value);
         TextBox txt = (TextBox)grvCategory.Rows[e.RowIndex].FindControl("TextBox1");
         b.cat = txt.Text;
         b.catid = id;

@@ -41,12 +41,12 @@ public partial class Admin_TendersByCategory : System.Web.UI.Page
     }
     protected void btnSearch_Click(object sender, EventArgs e)
     {
-        int cid = Convert.ToInt16(ddlCategory.SelectedValue);
+        int cid = Convert.ToInt32(ddlCategory.SelectedValue);
         fillgrid(cid); 
     }
     protected void grvCategory_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         grvCategory.PageIndex = e.NewPageIndex;
-        fillgrid(Convert.ToInt16(ddlCategory.SelectedValue));
+        fillgrid(Convert.ToInt32(ddlCategory.SelectedValue));
     }
 }

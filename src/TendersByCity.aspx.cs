@@ -40,12 +40,12 @@ public partial class Admin_TendersByCity : System.Web.UI.Page
     }
     protected void btnSearch_Click(object sender, EventArgs e)
     {
-        int cid = Convert.ToInt16(ddlCity.SelectedValue);
+        int cid = Convert.ToInt32(ddlCity.SelectedValue);
         fillgrid(cid);
     }
     protected void grvCity_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         grvCity.PageIndex = e.NewPageIndex;
-        fillgrid(Convert.ToInt16(ddlCity.SelectedValue));
+        fillgrid(Convert.ToInt32(ddlCity.SelectedValue));
     }
 }

@@ -41,12 +41,12 @@ public partial class Admin_TendersByState : System.Web.UI.Page
     }
     protected void btnSearch_Click(object sender, EventArgs e)
     {
-        int sid = Convert.ToInt16(ddlState.SelectedValue);
+        int sid = Convert.ToInt32(ddlState.SelectedValue);
         fillgrid(sid);
     }
     protected void grvState_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         grvState.PageIndex = e.NewPageIndex;
-        fillgrid(Convert.ToInt16(ddlState.SelectedValue));
+        fillgrid(Convert.ToInt32(ddlState.SelectedValue));
     }
 }
