@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Admin_Admin_Homepage.cs" Inherits="Admin_Admin_Homepage" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Admin_Admin_Homepage.aspx.cs" Inherits="Admin_Admin_Homepage" %>
 <html>
 <body>
 <h2>Admin Home</h2>
