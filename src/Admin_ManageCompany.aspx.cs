@@ -46,7 +46,7 @@ public partial class Admin_ManageCompany : System.Web.UI.Page
         if (e.NewMode == DetailsViewMode.Edit)
         {
             CheckBox chkBlock = (CheckBox)CompanyDetail.FindControl("chkIsBlock");
-            if (chkBlock.Checked.ToString() == "True")
+            if (chkBlock.Checked)
             {
                 chkBlock.Checked = true;
             }

@@ -74,7 +74,6 @@ public partial class Admin_State : System.Web.UI.Page
 
     protected void grvState_RowEditing(object sender, GridViewEditEventArgs e)
     {
-        Label lbl1 = (Label)grvState.Rows[e.NewEditIndex].FindControl("Label1");
         grvState.EditIndex = e.NewEditIndex;
         fillgrid();
     }

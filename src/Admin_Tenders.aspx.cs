@@ -43,8 +43,7 @@ public partial class Admin_Tenders : System.Web.UI.Page
     }
     void FillProcess()
     {
-        DataTable dt = new DataTable();
-        dt = d.selectTenderdetail();
+        DataTable dt = d.selectTenderdetail();
         if (dt.Rows.Count > 0)
         {
             PagedDataSource objDs = new PagedDataSource();
@@ -53,7 +52,7 @@ public partial class Admin_Tenders : System.Web.UI.Page
             objDs.PageSize = 1;
             objDs.CurrentPageIndex = index;
             ViewState["LP"] = objDs.PageCount - 1;
-            lblmsg.Text = "Page:" + (Convert.ToInt32(objDs.CurrentPageIndex) + 1).ToString();
+            lblmsg.Text = "Page:" + (objDs.CurrentPageIndex + 1).ToString();
             TenderDetails.DataSource = objDs;
             TenderDetails.DataBind();
              

@@ -85,7 +85,7 @@ public partial class Admin_ManageBuyer : System.Web.UI.Page
         if (e.NewMode == DetailsViewMode.Edit)
         {
             CheckBox chk = (CheckBox)BuyerDetail.FindControl("chkIsBlock");
-            if (chk.Checked.ToString() == "True")
+            if (chk.Checked)
             {
                 chk.Checked = true;
             }
